@@ -1,0 +1,82 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// Keeps copies of obj under this object. Any inactive copy is treated as free for the next
+/// GetPool.
+/// </summary>
+public class OP_ItemBullet: MonoBehaviour {
+	
+	public static OP_ItemBullet instance; 
+	
+	public GameObject obj;		// obj for pool
+	public int poolMount = 30;	// 총알 갯수
+	
+	public List<GameObject> objList = new List<GameObject>(); // 총알을 담을 리스트... 배열로 할수도 있긴한데.. Queue로 할수도 있고 여러방법이 있지만 여기선 리스트를 통해 해보도록 한다.
+	public bool willGrow = true;
+	
+	void Awake(){
+		
+		if(OP_ItemBullet.instance == null){
+			OP_ItemBullet.instance = this;
+		}
+	}
+	
+	void Start () {
+		
+		CreatePool(poolMount);
+		
+	}
+	
+	private void CreatePool(int poolNum){
+		for(int i = 0; i < poolMount; ++i){
+			
+			GameObject newObj = (GameObject)Instantiate(obj);
+			
+			newObj.transform.parent = this.transform;
+			newObj.SetActive(false);
+			objList.Add(newObj);
+		}
+	}
+	
+	public GameObject GetPool(Vector3 pos){
+		GameObject pickObj = null;
+		
+		for(int i = 0; i < objList.Count; ++i){
+			
+			if (objList[i].activeSelf == false){
+				pickObj = objList[i];
+				break;
+			}
+		}
+		
+		// If nothing is free, one more copy is made and kept, so the list only grows.
+		if(pickObj == null){
+			
+			GameObject obj = (GameObject)Instantiate(this.obj);
+			
+			obj.transform.parent = this.transform;
+			pickObj = obj;
+			objList.Add(pickObj);
+			
+		}
+		
+		// Enabled before it is moved, so OnEnable still sees the old position.
+		pickObj.SetActive(true);
+		pickObj.transform.position = pos;
+		
+		return pickObj;
+	}
+	
+	public void ClearObject(){
+		for(int i = 0; i < objList.Count; ++i){
+			
+			objList[i].SetActive(false);
+		}
+	}
+	
+	
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,45 @@
+using UnityEngine;
+
+public class SM_01_Boss : MonoBehaviour {
+
+    public static SM_01_Boss instance;
+    public float delayCheckTime;
+    public float delayTime = 3f;
+
+    public bool spawnOnOff = true;
+
+    void Awake()
+    {
+        if (instance == null)
+        {
+            instance = this;
+        }
+    }
+    // Use this for initialization
+    void Start () {
+    }
+
+
+    public void SpawnEnemys()
+    {
+        if (spawnOnOff == true)
+        {
+            if (delayTime < delayCheckTime)
+            {
+                delayCheckTime = 0;
+
+                // OP_01_Boss offpool 에서 충돌 범위의 위치에 출현 시켜준다.
+                OP_01_Boss.instance.GetPool(this.transform.position);
+
+                // 적의 총알 발사사운드 재생
+                SoundManager_ExitSpace2016.instance.EnemyFireABullet_PlaySound();
+            }
+            delayCheckTime += Time.deltaTime;
+        }
+    }
+
+    // Update is called once per frame
+    void Update () {
+        SpawnEnemys();
+    }
+}

@@ -1,0 +1,61 @@
+using UnityEngine;
+
+public class SM_Bonus_Chest : MonoBehaviour {
+
+    public static SM_Bonus_Chest instance;
+    public float delayCheckTime;
+    public float delayTime = 0.5f;
+    public int value = 10;
+
+    public bool spawnOnOff = true;
+
+    Vector3[] positions = new Vector3[10];
+
+    void Awake()
+    {
+        if (instance == null)
+        {
+            instance = this;
+        }
+    }
+    // Use this for initialization
+    void Start () {
+        CreateEnemyPositions();
+    }
+
+    public  void CreateEnemyPositions()
+    {
+        float posX = 0.0f;
+        float posY = 1.2f;
+        float startTime = (1f / (value + 1));
+        for (int i = 0; i < positions.Length; i++)
+        {
+            posX = startTime + (startTime * i);
+
+            Vector3 findPos = new Vector3(posX, posY, 0);
+            Vector3 moveObj = Camera.main.ViewportToWorldPoint(findPos);
+            moveObj.z = 0;
+            positions[i] = moveObj;
+        }
+    }
+
+    public void SpawnEnemys()
+    {
+        if (spawnOnOff == true)
+        {
+            if (delayCheckTime > delayTime)
+            {
+                // 랜덤 숫자를 생성해서 , 앞서 만들어놓은 배열요소의 위치에 출현 시켜준다.
+                int rdNum = Random.Range(0, positions.Length);
+                OP_Bonus_Chest.instance.GetPool(positions[rdNum]);
+                delayCheckTime = 0;
+            }
+            delayCheckTime += Time.deltaTime;
+        }
+    }
+
+    // Update is called once per frame
+    void Update () {
+        SpawnEnemys();
+    }
+}

@@ -1,0 +1,59 @@
+using UnityEngine;
+
+public class SM_Bonus_Star : MonoBehaviour {
+
+    public static SM_Bonus_Star instance;
+    public float delayCheckTime;
+    public bool spawnOnOff = false;
+    public float delayTime = 0.2f;
+    public int value = 10;
+
+    Vector3[] positions = new Vector3[7];
+
+    void Awake()
+    {
+        if (instance == null)
+        {
+            instance = this;
+        }
+    }
+    // Use this for initialization
+    void Start () {
+        CreateEnemyPositions();
+    }
+
+    public void CreateEnemyPositions()
+    {
+        float posX = 0.0f;
+        float posY = 1.2f;
+        float startTime = (1f / (value + 1));
+        for (int i = 0; i < positions.Length; i++)
+        {
+            posX = startTime + (startTime * i);
+
+            Vector3 findPos = new Vector3(posX, posY, 0);
+            Vector3 moveObj = Camera.main.ViewportToWorldPoint(findPos);
+            moveObj.z = 0;
+            positions[i] = moveObj;
+        }
+    }
+
+    public void SpawnEnemys()
+    {
+        if (spawnOnOff == true)
+        {
+            if (delayCheckTime > delayTime)
+            {
+                int rdNum = Random.Range(0, positions.Length);
+                OP_Bonus_Star.instance.GetPool(positions[rdNum]);
+                delayCheckTime = 0;
+            }
+            delayCheckTime += Time.deltaTime;
+        }
+    }
+
+    // Update is called once per frame
+    void Update () {
+        SpawnEnemys();
+    }
+}

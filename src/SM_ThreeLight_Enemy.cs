@@ -1,0 +1,67 @@
+using UnityEngine;
+
+/// <summary>
+/// Drops ThreeLight enemies from the pool at one of value evenly spaced points above the screen,
+/// one per delayTime seconds while spawnOnOff is true.
+/// </summary>
+public class SM_ThreeLight_Enemy : MonoBehaviour
+{
+    public static SM_ThreeLight_Enemy instance;
+    public float delayCheckTime;
+    public float delayTime = 0.5f;
+
+    public bool spawnOnOff = true;
+    public int value = 10;
+    Vector3[] positions = new Vector3[10];
+    void Awake()
+    {
+        if (instance == null)
+        {
+            instance = this;
+        }
+    }
+    void Start()
+    {
+        positions = new Vector3[value];
+        CreateEnemyPositions();
+    }
+    public void CreateEnemyPositions()
+    {
+        float x = 0.0f;
+        float y = 1.2f;
+
+        float size = 1.0f / (value + 1);
+
+        for (int i = 0; i < positions.Length; i++)
+        {
+            // With value 4, size is 0.2 and x runs 0.2, 0.4, 0.6, 0.8.
+            x = size + size * i;
+
+            Vector3 worldPos = new Vector3(x, y, 0.0f);
+            Vector3 spawnPos = Camera.main.ViewportToWorldPoint(worldPos);
+            spawnPos.z = 0.0f;
+            positions[i] = spawnPos;
+        }
+    }
+
+    public void SpawnEnemys()
+    {
+        if (spawnOnOff == true)
+        {
+            if (delayCheckTime > delayTime)
+            {
+                int index = Random.Range(0, positions.Length);
+                OP_ThreeLight_Enemy.instance.GetPool(positions[index]);
+                delayCheckTime = 0.0f;
+            }
+
+            delayCheckTime += Time.deltaTime;
+        }
+
+    }
+    void Update()
+    {
+        SpawnEnemys();
+
+    }
+}
