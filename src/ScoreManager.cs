@@ -144,7 +144,7 @@ public class ScoreManager : MonoBehaviour {
       }
       else
       {
-         float currentStarCoin = PlayerPrefs.GetFloat("SaveCoin");
+         currentStarCoin = PlayerPrefs.GetFloat("SaveCoin");
          currentStarCoin += starcoin_float;
          PlayerPrefs.SetFloat("SaveCoin", currentStarCoin);
       }
