@@ -12,7 +12,7 @@ namespace UnityEngine
     public class Object
     {
         static int lastId;
-        internal readonly int id = ++lastId;
+        internal readonly int instanceId = ++lastId;
         internal bool destroyed;
 
         public string name;
@@ -44,7 +44,7 @@ namespace UnityEngine
 
         public override int GetHashCode()
         {
-            return id;
+            return instanceId;
         }
 
         /// <summary>Copies a GameObject with its children, components and their field values; the copy keeps the original's active state.</summary>
