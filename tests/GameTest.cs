@@ -27,7 +27,6 @@ public abstract class GameTest : IDisposable
         Console.SetError(log);
         PlayerPrefs.DeleteAll();
         Application.platform = RuntimePlatform.LinuxPlayer;
-        UnityEngine.Random.InitState(7);
         Engine.Boot(Scenes.BuildList);
     }
 

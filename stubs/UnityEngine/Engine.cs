@@ -30,7 +30,7 @@ namespace UnityEngine
         public static IReadOnlyList<GameObject> Objects { get { return objects; } }
 
         /// <summary>Seconds a frame lasts before timeScale.</summary>
-        public static float frameLength = 1f / 60f;
+        const float FrameLength = 1f / 60f;
 
         /// <summary>Every exception a message threw, as logged.</summary>
         public static readonly List<string> errors = new List<string>();
@@ -57,11 +57,11 @@ namespace UnityEngine
             SceneManagement.SceneManager.Load(0);
         }
 
-        /// <summary>Advances one frame of frameLength seconds.</summary>
+        /// <summary>Advances one frame of 1/60 s.</summary>
         public static void Frame()
         {
             frame++;
-            Time.Advance(frameLength);
+            Time.Advance(FrameLength);
             foreach (var b in Behaviours().Where(b => !b.started).ToList())
             {
                 if (b.gameObject.activeInHierarchy)

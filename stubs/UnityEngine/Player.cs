@@ -149,8 +149,8 @@ namespace UnityEngine.SceneManagement
     {
         static int pending = -1;
 
-        /// <summary>Host-facing: the build list, a scene builder an index.</summary>
-        public static Action[] buildList;
+        /// <summary>The build list that the host booted, a scene builder an index.</summary>
+        internal static Action[] buildList;
 
         /// <summary>The load happens at the end of the frame.</summary>
         public static void LoadScene(int sceneBuildIndex)
