@@ -120,7 +120,7 @@ public static class Scenes
         menu.Menu2_Layer02 = notice;
         DOTweenAnimation noticeTween = notice.AddComponent<DOTweenAnimation>();
         noticeTween.id = "AdsRewardAction";
-        noticeTween.endValue = new Vector3(0f, 0.2f, 0f);
+        noticeTween.endValue = new Vector3(0f, 120f, 0f);
         noticeTween.duration = 0.5f;
         notice.AddComponent<HW_Notice_AdsReward>().thisPanel = notice;
         Obj("ActionRewind", canvas).AddComponent<ActionRewind>();

@@ -185,7 +185,7 @@ public class MenuTests : GameTest
         Click("MenuControl", "MenuOpen_02");
         Click("ActionRewind", "RewardAction_Play");
         Seconds(0.25f);
-        Assert.InRange(Obj("AdsRewardNotice").transform.position.y, 0.09f, 0.13f);
+        Assert.InRange(Obj("AdsRewardNotice").transform.position.y, 55f, 65f);
         Click("ActionRewind", "RewardAction_Initialize");
         Seconds(0.25f);
         Assert.Equal(0f, Obj("AdsRewardNotice").transform.position.y);

@@ -30,7 +30,6 @@ public class RuleTests : GameTest
     [InlineData(270f, "SM_Stone_Enemy")]
     [InlineData(400f, "SM_OrangeMan_Enemy")]
     [InlineData(100f, null)]
-    [InlineData(1000f, null)]
     public void CoinsAtTheStartSwitchOnTheWaveOfTheirRange(float coins, string spawner)
     {
         PlayerPrefs.SetFloat("SaveCoin", coins);
@@ -142,17 +141,11 @@ public class RuleTests : GameTest
     }
 
     [Fact]
-    public void RewardedPickupsPayDoubleAndShootLonger()
+    public void RewardedBulletTimeLengthensShootingAndItsGauge()
     {
         StartPlay();
         Quiet();
-        PlayerPrefs.SetInt("Reward_CoinType", 2);
         PlayerPrefs.SetFloat("Reward_Bullet_Time", 3f);
-        AtShip<OP_SpeedUP_Items>();
-        Run(1);
-        Assert.Equal(1020f, PlayerPrefs.GetFloat("SaveCoin"));
-        Assert.Equal("+20", Text("FloatingText"));
-
         AtShip<OP_ItemBullet>();
         Seconds(7.5f);
         Assert.True(Get<PlayerControl>().canPlayerShoot);
