@@ -16,7 +16,7 @@ using Xunit;
 public abstract class GameTest : IDisposable
 {
     protected readonly StringWriter screen = new StringWriter();
-    protected readonly StringWriter log = new StringWriter();
+    readonly StringWriter log = new StringWriter();
     readonly TextWriter console = Console.Out;
     readonly TextWriter deviceLog = Console.Error;
 

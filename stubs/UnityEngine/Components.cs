@@ -6,13 +6,12 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    /// <summary>Orthographic, portrait 720x1280 pixels, orthographicSize world units from the centre to the top.</summary>
+    /// <summary>Orthographic, portrait 720x1280 pixels, one world unit from the centre to the top.</summary>
     public class Camera : Component
     {
         const float Width = 720f;
         const float Height = 1280f;
-
-        public float orthographicSize = 1f;
+        const float orthographicSize = 1f;
 
         /// <summary>The camera whose object is tagged "MainCamera".</summary>
         public static Camera main
