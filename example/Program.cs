@@ -67,10 +67,10 @@ public static class Program
                 Run(1);
                 break;
             case "click":
-                GameObject target = GameObject.Find(word[1]);
+                GameObject target = GameObject.Find(word[1]) ?? Engine.Objects.FirstOrDefault(o => o.name == word[1]);
                 if (target == null)
                 {
-                    Console.WriteLine("no active object " + word[1]);
+                    Console.WriteLine("no object " + word[1]);
                     return;
                 }
                 target.SendMessage(word[2], word.Length > 3 ? Argument(word[3]) : null);
@@ -130,6 +130,11 @@ public static class Program
             if (button != null && !button.interactable)
             {
                 line += " (not interactable)";
+            }
+            Renderer renderer = o.GetComponent<Renderer>();
+            if (renderer != null)
+            {
+                line += " offset " + renderer.material.mainTextureOffset;
             }
             AudioSource audio = o.GetComponent<AudioSource>();
             if (audio != null && audio.isPlaying)

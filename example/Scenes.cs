@@ -230,10 +230,12 @@ public static class Scenes
         GameObject boss01 = Boss<Boss01_Life, SM_01_Boss>("Boss01", "Boss01Action", -0.2f);
         boss01.GetComponent<Boss01_Life>().boss = boss01;
         boss01.GetComponent<Boss01_Life>().DoTweenID = "Boss01Action";
+        boss01.GetComponent<Boss01_Life>().restartBoss = true;
         boss01.GetComponent<SM_01_Boss>().delayTime = 1.5f;
         GameObject boss02 = Boss<Boss02_Life, SM_02_Boss>("Boss02", "Boss02Action", 0.2f);
         boss02.GetComponent<Boss02_Life>().boss = boss02;
         boss02.GetComponent<Boss02_Life>().DoTweenID = "Boss02Action";
+        boss02.GetComponent<Boss02_Life>().restartBoss = true;
         boss02.GetComponent<SM_02_Boss>().delayTime = 1.5f;
         BossMangerStart bosses = Obj("BossManager").AddComponent<BossMangerStart>();
         bosses.boss01 = boss01;

@@ -76,15 +76,15 @@ public class HWmanager : MonoBehaviour
 
 				menu.SetActive (isShowing);
 				//* Caution * Input.GetKey() is wrong
-			}
 
-			if (isShowing) {
-				Time.timeScale = 0;
-				PlayerControl.instance.activePlayer = false;
+				if (isShowing) {
+					Time.timeScale = 0;
+					PlayerControl.instance.activePlayer = false;
 
-			} else {
-				Time.timeScale = 1;
-				PlayerControl.instance.activePlayer = true;
+				} else {
+					Time.timeScale = 1;
+					PlayerControl.instance.activePlayer = true;
+				}
 			}
 		}
 	}

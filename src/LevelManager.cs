@@ -53,7 +53,6 @@ public class LevelManager : MonoBehaviour
 		{
 			StageNumber += number;
 			HUD_TopBarStageNumber.text ="STAGE " + string.Format ("{0:#,##0}" , StageNumber);
-			PlayerPrefs.SetInt ("StageNumber", StageNumber);
 		}
 	}
 

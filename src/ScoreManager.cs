@@ -96,7 +96,7 @@ public class ScoreManager : MonoBehaviour {
 
    public void EnemyPointAdd(float score)
    {
-      pointOfEnemy -= score;
+      pointOfEnemy += score;
    }
 
    public void SpeedSecCalculator()

@@ -151,7 +151,7 @@ public class PlayTests : GameTest
         Run(1);
 
         Assert.Equal("STAGE 2", Text("StageNumberHUD"));
-        Assert.Equal(2, PlayerPrefs.GetInt("StageNumber"));
+        Assert.Equal(1, PlayerPrefs.GetInt("StageNumber"));
         Assert.Equal(1, PlayerPrefs.GetInt("ClearStage"));
         Assert.Equal(0f, Get<PointOfEnemysCalculator>().Point_EnemyTotal);
         Assert.True(Shown("FloatingText"));
@@ -184,9 +184,7 @@ public class PlayTests : GameTest
         Assert.Equal(1f, points.PointOfBoss01);
         Assert.Equal(1, ActiveCopies("Explosion_Shield"));
 
-        Boss01_Life life = boss.GetComponent<Boss01_Life>();
-        life.restartBoss = true;
-        life.ReStartBoss();
+        boss.GetComponent<Boss01_Life>().ReStartBoss();
         Seconds(1f);
         Assert.True(boss.activeSelf);
         Assert.Equal(1.15f, boss.transform.position.y, 0.02f);
@@ -336,6 +334,11 @@ public class PlayTests : GameTest
         Assert.True(Shown("ResumeButton"));
         Key(KeyCode.Escape);
         Assert.Equal(1f, Time.timeScale);
+        Click("PauseGame", "PauseGameFunction");
+        Run(30);
+        Assert.Equal(0f, Time.timeScale);
+        Click("PauseGame", "ResumeGameFunction");
+        Assert.Equal(1f, Time.timeScale);
 
         Click("MenuControl_Play", "QuitApp");
         Assert.True(Application.quitRequested);
@@ -439,7 +442,7 @@ public class PlayTests : GameTest
         Assert.Equal(1040f, PlayerPrefs.GetFloat("SaveCoin"));
         Get<ScoreManager>().EnemyPointAdd(2f);
         Click("ScoreManager", "EnemyPointInitialize");
-        Assert.Equal("_-2_", Text("PointOfEnemyHUD"));
+        Assert.Equal("_2_", Text("PointOfEnemyHUD"));
         Click("PointOfEnemysCalculator", "AddPoint_PointTotal", 3f);
         Assert.Equal(3f, Get<PointOfEnemysCalculator>().Point_EnemyTotal);
     }

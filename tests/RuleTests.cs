@@ -178,6 +178,8 @@ public class RuleTests : GameTest
         PlayerPrefs.SetInt("StageNumber", 4);
         StartPlay();
         Quiet();
+        Get<PointOfEnemysCalculator>().Point_EnemyTotal = 20f;
+        Run(1);
         AtShip<OP_GreenMan_Enemy>();
         Run(1);
 
@@ -185,7 +187,7 @@ public class RuleTests : GameTest
         Assert.Equal("(Your Best :  5,000)", Text("BestScore"));
         Assert.Equal(4, PlayerPrefs.GetInt("StageNumber"));
         Assert.Equal("(Your Best :  4)", Text("BestStage"));
-        Assert.Equal("STAGE : 1", Text("RestartStage"));
+        Assert.Equal("STAGE : 2", Text("RestartStage"));
     }
 
     [Fact]
