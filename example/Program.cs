@@ -73,8 +73,7 @@ public static class Program
                     Console.WriteLine("no object " + word[1]);
                     return;
                 }
-                target.SendMessage(word[2], word.Length > 3 ? Argument(word[3]) : null);
-                Run(1);
+                Engine.Frame(() => target.SendMessage(word[2], word.Length > 3 ? Argument(word[3]) : null));
                 break;
             case "ad":
                 Advertisement.nextResult = Enum.Parse<ShowResult>(word[1], true);

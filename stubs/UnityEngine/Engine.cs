@@ -1,6 +1,6 @@
 // Stand-in for Unity's player loop (host-facing, not a Unity type): a host boots the build list and
-// advances frames: Start for new behaviours, the trigger step, Update, coroutines, then a pending
-// scene load. An exception in a message is logged and the frame goes on, as in Unity.
+// advances frames: Start for new behaviours, a UI click, the trigger step, Update, coroutines, then a
+// pending scene load. An exception in a message is logged and the frame goes on, as in Unity.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -57,8 +57,8 @@ namespace UnityEngine
             SceneManagement.SceneManager.Load(0);
         }
 
-        /// <summary>Advances one frame of 1/60 s.</summary>
-        public static void Frame()
+        /// <summary>Advances one frame of 1/60 s; a UI click is delivered after the Start calls, before Update.</summary>
+        public static void Frame(Action click = null)
         {
             frame++;
             Time.Advance(FrameLength);
@@ -70,6 +70,7 @@ namespace UnityEngine
                     Call(b, "Start", null);
                 }
             }
+            click?.Invoke();
             if (Time.timeScale > 0f)
             {
                 Physics2D.Step();
