@@ -11,6 +11,12 @@ public class GPGS_Play : MonoBehaviour {
         {
             instance = this;
         }
+        else
+        {
+            // A copy loaded with the scene again goes; the first one stays signed in.
+            Destroy(gameObject);
+            return;
+        }
 
         // The object persists across scene loads.
         DontDestroyOnLoad(gameObject);

@@ -105,8 +105,10 @@ public class HWmanager : MonoBehaviour
 
 			if (isShowing) {
 				Time.timeScale = 0;
+				PlayerControl.instance.activePlayer = false;
 			} else {
 				Time.timeScale = 1;
+				PlayerControl.instance.activePlayer = true;
 			}
 
 		}

@@ -5,7 +5,7 @@ public class Reward_Manager : MonoBehaviour
 {
 	public static Reward_Manager instance;
 
-	void Awaker()
+	void Awake()
 	{
 		//singleton
 		if (instance == null)

@@ -19,6 +19,7 @@ public class SM_Bonus_Star : MonoBehaviour {
     }
     // Use this for initialization
     void Start () {
+        positions = new Vector3[value];
         CreateEnemyPositions();
     }
 

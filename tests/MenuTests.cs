@@ -18,6 +18,7 @@ public class MenuTests : GameTest
         Click("IntroWallDown", "decrease", 0.25f);
         Assert.Equal(0.75f, Fill("IntroWallDownGauge"), 0.001f);
         Assert.Equal(1, PlayerPrefs.GetInt("Reward_CoinType"));
+        Assert.Same(Get<Reward_Manager>(), Reward_Manager.instance);
     }
 
     [Fact]

@@ -66,6 +66,12 @@ namespace UnityEngine
             return (T)(Object)copy;
         }
 
+        /// <summary>The object goes at once: it gets no Start or Update, and the next load removes it.</summary>
+        public static void Destroy(Object obj)
+        {
+            Engine.Destroy((GameObject)obj);
+        }
+
         public static void DontDestroyOnLoad(Object target)
         {
             ((GameObject)target).keep = true;
