@@ -31,7 +31,7 @@ public class OP_01_Boss: MonoBehaviour {
 	private void CreatePool(int poolNum){
 		for(int i = 0; i < poolMount; ++i){
 			
-			GameObject newObj = (GameObject)Instantiate(obj);
+			GameObject newObj = Instantiate(obj);
 			
 			newObj.transform.parent = this.transform;
 			newObj.SetActive(false);
@@ -53,7 +53,7 @@ public class OP_01_Boss: MonoBehaviour {
 		// When no copy is free, one more is made and kept, so the list only grows.
 		if(pickObj == null){
 			
-			GameObject obj = (GameObject)Instantiate(this.obj);
+			GameObject obj = Instantiate(this.obj);
 			
 			obj.transform.parent = this.transform;
 			pickObj = obj;

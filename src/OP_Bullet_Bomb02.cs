@@ -30,7 +30,7 @@ public class OP_Bullet_Bomb02: MonoBehaviour {
 	public void CreatePool(int poolNum){
 		for(int i = 0; i < poolMount; ++i){
 			
-			GameObject newObj = (GameObject)Instantiate(obj);
+			GameObject newObj = Instantiate(obj);
 			
 			newObj.transform.parent = this.transform;
 			newObj.SetActive(false);
@@ -52,7 +52,7 @@ public class OP_Bullet_Bomb02: MonoBehaviour {
 		// When every copy is busy, one more is made and kept permanently.
 		if(pickObj == null){
 			
-			GameObject obj = (GameObject)Instantiate(this.obj);
+			GameObject obj = Instantiate(this.obj);
 			
 			obj.transform.parent = this.transform;
 			pickObj = obj;

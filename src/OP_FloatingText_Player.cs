@@ -30,7 +30,7 @@ public class OP_FloatingText_Player: MonoBehaviour {
 	private void CreatePool(int poolNum){
 		for(int i = 0; i < poolMount; ++i){
 			
-			GameObject newObj = (GameObject)Instantiate(obj);
+			GameObject newObj = Instantiate(obj);
 			
 			newObj.transform.parent = this.transform;
 			newObj.SetActive(false);
@@ -51,7 +51,7 @@ public class OP_FloatingText_Player: MonoBehaviour {
 		
 		if(pickObj == null){
 			
-			GameObject obj = (GameObject)Instantiate(this.obj);
+			GameObject obj = Instantiate(this.obj);
 			
 			obj.transform.parent = this.transform;
 			pickObj = obj;
