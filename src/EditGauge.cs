@@ -37,22 +37,22 @@ public class EditGauge : MonoBehaviour {
         maxGauge = PlayerPrefs.GetFloat("BulletShutTime");
         bonusGauge = PlayerPrefs.GetFloat("Reward_Bullet_Time");
 
-        float m = maxGauge + bonusGauge;
+        float totalTime = maxGauge + bonusGauge;
 
         // Elapsed seconds count up to the combined time; once past it, ToggleGaugeBar is called on
         // each Update.
-        if (nowGauge <= m)
+        if (nowGauge <= totalTime)
         {
             nowGauge += Time.deltaTime;
             // Remaining fraction, e.g. max 3, bonus 2, elapsed 1 gives 1 - 1/5 = 0.8.
             percenctGauge = 1 - ((nowGauge / (maxGauge + bonusGauge)));
             GaugeFront.fillAmount = percenctGauge;
             ////게이지 시간---------------------숫자 텍스트
-            float twodecimalPlaceNumber =  (((maxGauge+bonusGauge) - nowGauge));
+            float remainingTime =  (((maxGauge+bonusGauge) - nowGauge));
 
 
             // N1 gives one decimal place, so 4 seconds left shows as "4.0".
-            GaugeText.text = string.Format("{0:N1}", twodecimalPlaceNumber);
+            GaugeText.text = string.Format("{0:N1}", remainingTime);
         }
         else
         {

@@ -28,9 +28,9 @@ public class Level_Bonus_Manager : MonoBehaviour
 
 	public void BonusStar()
 	{
-		float b = ScoreManager.instance.distance;
+		float distance = ScoreManager.instance.distance;
 
-		if (b > eventTimeDelay)
+		if (distance > eventTimeDelay)
 		{
 			eventValue++;
 		}

@@ -30,8 +30,8 @@ public class MoveCotrol_SpeedDown_Item : MonoBehaviour {
                 ScoreManager.instance.CoinAdd(coinStar);
                 int coinType = PlayerPrefs.GetInt("Reward_CoinType");
 
-                int mal = coinStar * coinType;
-                FloatingTextControl.instance.FloatingTextUp("+" + mal);
+                int coin = coinStar * coinType;
+                FloatingTextControl.instance.FloatingTextUp("+" + coin);
                 
             }
         }

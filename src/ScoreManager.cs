@@ -81,17 +81,17 @@ public class ScoreManager : MonoBehaviour {
    public void CoinAdd(int score)
    {
       int coinType = PlayerPrefs.GetInt("Reward_CoinType");
-      float coin1 = PlayerPrefs.GetFloat("SaveCoin");
-      coin1 += (score * coinType);
-      PlayerPrefs.SetFloat("SaveCoin", coin1);
-      StarCoinHUD.text = string.Format("{0:#,##0}", coin1);
+      float coin = PlayerPrefs.GetFloat("SaveCoin");
+      coin += (score * coinType);
+      PlayerPrefs.SetFloat("SaveCoin", coin);
+      StarCoinHUD.text = string.Format("{0:#,##0}", coin);
    }
 
    public void CoinAdd_Adward(int score)
    {
-      float coin2 = PlayerPrefs.GetFloat("SaveCoin");
-      coin2 += score;
-      PlayerPrefs.SetFloat("SaveCoin", coin2);      
+      float coin = PlayerPrefs.GetFloat("SaveCoin");
+      coin += score;
+      PlayerPrefs.SetFloat("SaveCoin", coin);      
    }
 
    public void EnemyPointAdd(float score)

@@ -45,9 +45,9 @@ public class UnityAds : MonoBehaviour
 			HUD_HighCoinText.color = Color.red;
 
 			//reward get Coin
-			float i = PlayerPrefs.GetFloat("SaveCoin");
-			i += rewardCoin;
-			PlayerPrefs.SetFloat ("SaveCoin", i);
+			float coin = PlayerPrefs.GetFloat("SaveCoin");
+			coin += rewardCoin;
+			PlayerPrefs.SetFloat ("SaveCoin", coin);
 
 			//refresh shop
 			ShopManager.instance.Refresh_Coin_Item();
