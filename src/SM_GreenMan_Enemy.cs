@@ -34,15 +34,15 @@ public class SM_GreenMan_Enemy : MonoBehaviour {
     {
         float posX = 0.0f;
         float posY = 1.2f;
-        float startTime = (1f / (value + 1));
+        float size = (1f / (value + 1));
         for(int i = 0; i < positions.Length; i++)
         {
-            posX = startTime + (startTime * i);
+            posX = size + (size * i);
 
-            Vector3 findPos = new Vector3(posX, posY, 0);
-            Vector3 moveObj = Camera.main.ViewportToWorldPoint(findPos);
-            moveObj.z = 0;
-            positions[i] = moveObj;
+            Vector3 viewportPos = new Vector3(posX, posY, 0);
+            Vector3 spawnPos = Camera.main.ViewportToWorldPoint(viewportPos);
+            spawnPos.z = 0;
+            positions[i] = spawnPos;
         }
     }
     public void SpawnEnemys()

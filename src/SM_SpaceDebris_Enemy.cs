@@ -35,10 +35,10 @@ public class SM_SpaceDebris_Enemy : MonoBehaviour
         {
             x = size + size * i;
 
-            Vector3 worldPos = new Vector3(x, y, 0.0f);
+            Vector3 viewportPos = new Vector3(x, y, 0.0f);
             // Positions come from the main camera once, in Start. Call CreateEnemyPositions again
             // if the camera or value changes.
-            Vector3 spawnPos = Camera.main.ViewportToWorldPoint(worldPos);
+            Vector3 spawnPos = Camera.main.ViewportToWorldPoint(viewportPos);
             // z is forced to 0 so spawned stones share the gameplay plane whatever the camera
             // depth.
             spawnPos.z = 0.0f;

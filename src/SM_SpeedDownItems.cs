@@ -33,8 +33,8 @@ public class SM_SpeedDownItems : MonoBehaviour
         {
             x = size + size * i;
 
-            Vector3 worldPos = new Vector3(x, y, 0.0f);
-            Vector3 spawnPos = Camera.main.ViewportToWorldPoint(worldPos);
+            Vector3 viewportPos = new Vector3(x, y, 0.0f);
+            Vector3 spawnPos = Camera.main.ViewportToWorldPoint(viewportPos);
             spawnPos.z = 0.0f;
             positions[i] = spawnPos;
         }

@@ -37,8 +37,8 @@ public class SM_ThreeLight_Enemy : MonoBehaviour
             // With value 4, size is 0.2 and x runs 0.2, 0.4, 0.6, 0.8.
             x = size + size * i;
 
-            Vector3 worldPos = new Vector3(x, y, 0.0f);
-            Vector3 spawnPos = Camera.main.ViewportToWorldPoint(worldPos);
+            Vector3 viewportPos = new Vector3(x, y, 0.0f);
+            Vector3 spawnPos = Camera.main.ViewportToWorldPoint(viewportPos);
             spawnPos.z = 0.0f;
             positions[i] = spawnPos;
         }
