@@ -53,10 +53,10 @@ public class OP_Bonus_Chest: MonoBehaviour {
 		// When all copies are active, another is instantiated and stays in the list from then on.
 		if(pickObj == null){
 			
-			GameObject obj = Instantiate(this.obj);
+			GameObject newObj = Instantiate(obj);
 			
-			obj.transform.parent = this.transform;
-			pickObj = obj;
+			newObj.transform.parent = this.transform;
+			pickObj = newObj;
 			objList.Add(pickObj);
 			
 		}

@@ -53,10 +53,10 @@ public class OP_Bonus_Star: MonoBehaviour {
 		// If none is free, the pool grows by one copy and never shrinks back.
 		if(pickObj == null){
 			
-			GameObject obj = Instantiate(this.obj);
+			GameObject newObj = Instantiate(obj);
 			
-			obj.transform.parent = this.transform;
-			pickObj = obj;
+			newObj.transform.parent = this.transform;
+			pickObj = newObj;
 			objList.Add(pickObj);
 			
 		}

@@ -52,10 +52,10 @@ public class OP_Bullet_Bomb02: MonoBehaviour {
 		// When every copy is busy, one more is made and kept permanently.
 		if(pickObj == null){
 			
-			GameObject obj = Instantiate(this.obj);
+			GameObject newObj = Instantiate(obj);
 			
-			obj.transform.parent = this.transform;
-			pickObj = obj;
+			newObj.transform.parent = this.transform;
+			pickObj = newObj;
 			objList.Add(pickObj);
 			
 		}

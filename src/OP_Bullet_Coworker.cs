@@ -53,10 +53,10 @@ public class OP_Bullet_Coworker: MonoBehaviour {
 		// If every copy is active, another is created and added for good.
 		if(pickObj == null){
 			
-			GameObject obj = Instantiate(this.obj);
+			GameObject newObj = Instantiate(obj);
 			
-			obj.transform.parent = this.transform;
-			pickObj = obj;
+			newObj.transform.parent = this.transform;
+			pickObj = newObj;
 			objList.Add(pickObj);
 			
 		}

@@ -52,10 +52,10 @@ public class OP_Bullet_Lazor: MonoBehaviour {
 		// With no free copy, one is instantiated and stays in the list.
 		if(pickObj == null){
 			
-			GameObject obj = Instantiate(this.obj);
+			GameObject newObj = Instantiate(obj);
 			
-			obj.transform.parent = this.transform;
-			pickObj = obj;
+			newObj.transform.parent = this.transform;
+			pickObj = newObj;
 			objList.Add(pickObj);
 			
 		}

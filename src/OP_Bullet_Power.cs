@@ -52,10 +52,10 @@ public class OP_Bullet_Power: MonoBehaviour {
 		// The list only grows: when every copy is active, one more is made and kept.
 		if(pickObj == null){
 			
-			GameObject obj = Instantiate(this.obj);
+			GameObject newObj = Instantiate(obj);
 			
-			obj.transform.parent = this.transform;
-			pickObj = obj;
+			newObj.transform.parent = this.transform;
+			pickObj = newObj;
 			objList.Add(pickObj);
 			
 		}

@@ -53,10 +53,10 @@ public class OP_Explosion_Shield: MonoBehaviour {
 		// Beyond the starting copies, the pool grows by one whenever all are active.
 		if(pickObj == null){
 			
-			GameObject obj = Instantiate(this.obj);
+			GameObject newObj = Instantiate(obj);
 			
-			obj.transform.parent = this.transform;
-			pickObj = obj;
+			newObj.transform.parent = this.transform;
+			pickObj = newObj;
 			objList.Add(pickObj);
 			
 		}

@@ -53,10 +53,10 @@ public class OP_GreenMan_Enemy: MonoBehaviour {
 		// With all enemies active, one more is instantiated and kept, so the list never shrinks.
 		if(pickObj == null){
 			
-			GameObject obj = Instantiate(this.obj);
+			GameObject newObj = Instantiate(obj);
 			
-			obj.transform.parent = this.transform;
-			pickObj = obj;
+			newObj.transform.parent = this.transform;
+			pickObj = newObj;
 			objList.Add(pickObj);
 			
 		}

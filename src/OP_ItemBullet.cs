@@ -53,10 +53,10 @@ public class OP_ItemBullet: MonoBehaviour {
 		// If nothing is free, one more copy is made and kept, so the list only grows.
 		if(pickObj == null){
 			
-			GameObject obj = Instantiate(this.obj);
+			GameObject newObj = Instantiate(obj);
 			
-			obj.transform.parent = this.transform;
-			pickObj = obj;
+			newObj.transform.parent = this.transform;
+			pickObj = newObj;
 			objList.Add(pickObj);
 			
 		}

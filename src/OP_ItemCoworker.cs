@@ -53,10 +53,10 @@ public class OP_ItemCoworker: MonoBehaviour {
 		// When every copy is active, a new one is created and stays in the list.
 		if(pickObj == null){
 			
-			GameObject obj = Instantiate(this.obj);
+			GameObject newObj = Instantiate(obj);
 			
-			obj.transform.parent = this.transform;
-			pickObj = obj;
+			newObj.transform.parent = this.transform;
+			pickObj = newObj;
 			objList.Add(pickObj);
 			
 		}

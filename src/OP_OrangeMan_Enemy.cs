@@ -53,10 +53,10 @@ public class OP_OrangeMan_Enemy: MonoBehaviour {
 		// When all enemies are in use, the pool adds one and keeps it, so it never shrinks back.
 		if(pickObj == null){
 			
-			GameObject obj = Instantiate(this.obj);
+			GameObject newObj = Instantiate(obj);
 			
-			obj.transform.parent = this.transform;
-			pickObj = obj;
+			newObj.transform.parent = this.transform;
+			pickObj = newObj;
 			objList.Add(pickObj);
 			
 		}

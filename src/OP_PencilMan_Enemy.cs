@@ -52,10 +52,10 @@ public class OP_PencilMan_Enemy: MonoBehaviour {
 		// If every copy is active, one more is instantiated and kept.
 		if(pickObj == null){
 			
-			GameObject obj = Instantiate(this.obj);
+			GameObject newObj = Instantiate(obj);
 			
-			obj.transform.parent = this.transform;
-			pickObj = obj;
+			newObj.transform.parent = this.transform;
+			pickObj = newObj;
 			objList.Add(pickObj);
 			
 		}
