@@ -139,15 +139,15 @@ public class PlayerControl : MonoBehaviour {
     {
         if(activePlayer == true)  // 활성화 일떄만 움직일수 있다.
         {
-            Vector3 v3 = Camera.main.WorldToViewportPoint(this.transform.position);
+            Vector3 viewPort = Camera.main.WorldToViewportPoint(this.transform.position);
 
-            v3.x = Mathf.Clamp(v3.x, 0.05f, 0.95f);
-            v3.y = Mathf.Clamp(v3.y, 0.05f, 0.6f);
+            viewPort.x = Mathf.Clamp(viewPort.x, 0.05f, 0.95f);
+            viewPort.y = Mathf.Clamp(viewPort.y, 0.05f, 0.6f);
 
-            Vector3 poz = Camera.main.ViewportToWorldPoint(v3);
-            this.transform.position = poz;
+            Vector3 worldPosition = Camera.main.ViewportToWorldPoint(viewPort);
+            this.transform.position = worldPosition;
 
-            poz.z = 0;
+            worldPosition.z = 0;
         }
     } // 플레이어 이동 함수.
 

@@ -182,10 +182,10 @@ public class ShopManager : MonoBehaviour
 
     public void Fuc_Item03_Bomb_Purchase()
     {
-        int divide = PlayerPrefs.GetInt("item03(Bomb)has_value");
+        int bombHasValue = PlayerPrefs.GetInt("item03(Bomb)has_value");
         if (yourStar >= item03_value_Bomb_Purchase)
         {
-            if (divide < 5)
+            if (bombHasValue < 5)
             {
                 yourStar -= item03_value_Bomb_Purchase;
                 PlayerPrefs.SetFloat("SaveCoin", yourStar);
