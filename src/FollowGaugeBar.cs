@@ -3,7 +3,7 @@ using UnityEngine;
 public class FollowGaugeBar : MonoBehaviour
 {
 
-    public static FollowGaugeBar instace;
+    public static FollowGaugeBar instance;
 
     public GameObject GaugeFront;
     public Camera maincamera;
@@ -13,9 +13,9 @@ public class FollowGaugeBar : MonoBehaviour
     // Use this for initialization
     void Awake()
     {
-        if (instace == null)
+        if (instance == null)
         {
-            instace = this;
+            instance = this;
         }
     }
 
