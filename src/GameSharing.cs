@@ -29,9 +29,8 @@ public class GameSharing : MonoBehaviour
     public IEnumerator _screenShot()
     {
         VSSHARE.DOTakeScreenShot();
-        float time = 0.8f;
         // The share button opens only 0.8 seconds after the capture request, never at once.
-        yield return new WaitForSeconds(time);
+        yield return new WaitForSeconds(0.8f);
         DOOpenScreenShotButton();
     }
 
