@@ -72,19 +72,8 @@ public class HWmanager : MonoBehaviour
 			    Input.GetKeyDown (KeyCode.Escape) || 
 			    Input.GetKeyDown (KeyCode.Menu)) 
 			{
-				isShowing = !isShowing;
-
-				menu.SetActive (isShowing);
 				//* Caution * Input.GetKey() is wrong
-
-				if (isShowing) {
-					Time.timeScale = 0;
-					PlayerControl.instance.activePlayer = false;
-
-				} else {
-					Time.timeScale = 1;
-					PlayerControl.instance.activePlayer = true;
-				}
+				menu_off ();
 			}
 		}
 	}
@@ -98,19 +87,8 @@ public class HWmanager : MonoBehaviour
 		//PC CHECK
 		if (Input.GetKeyDown (KeyCode.A)) 
 		{
-			isShowing = !isShowing;
-
-			menu.SetActive (isShowing);
 			//* Caution * Input.GetKey() is wrong
-
-			if (isShowing) {
-				Time.timeScale = 0;
-				PlayerControl.instance.activePlayer = false;
-			} else {
-				Time.timeScale = 1;
-				PlayerControl.instance.activePlayer = true;
-			}
-
+			menu_off ();
 		}
 	}
 }
