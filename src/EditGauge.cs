@@ -45,10 +45,10 @@ public class EditGauge : MonoBehaviour {
         {
             nowGauge += Time.deltaTime;
             // Remaining fraction, e.g. max 3, bonus 2, elapsed 1 gives 1 - 1/5 = 0.8.
-            percenctGauge = 1 - ((nowGauge / (maxGauge + bonusGauge)));
+            percenctGauge = 1 - nowGauge / totalTime;
             GaugeFront.fillAmount = percenctGauge;
             ////게이지 시간---------------------숫자 텍스트
-            float remainingTime =  (((maxGauge+bonusGauge) - nowGauge));
+            float remainingTime = totalTime - nowGauge;
 
 
             // N1 gives one decimal place, so 4 seconds left shows as "4.0".
